@@ -339,6 +339,13 @@ namespace AutConnMgrTypeLibrary
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(1610743812)]
         public virtual extern void UnregisterStartEvent();
+
+
+        public virtual extern event IStartEvent_NotifyStartStopEventHandler NotifyStartStop;
+
+        public virtual extern event IStartEvent_NotifyStartErrorEventHandler NotifyStartError;
+
+        public virtual extern event IStartEvent_NotifyStartEventEventHandler NotifyStartEvent;
     }
 
     /// <summary>
@@ -421,21 +428,18 @@ namespace AutConnMgrTypeLibrary
     /// <summary>
     ///IStartEvent_NotifyStartErrorEventHandler.
     ///</summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void IStartEvent_NotifyStartErrorEventHandler([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] object ConnHandle);
 
     /// <summary>
     ///IStartEvent_NotifyStartEventEventHandler.
     ///</summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void IStartEvent_NotifyStartEventEventHandler([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] object ConnHandle, [System.Runtime.InteropServices.InAttribute()] bool bStarted);
 
     /// <summary>
     ///IStartEvent_NotifyStartStopEventHandler.
     ///</summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void IStartEvent_NotifyStartStopEventHandler([System.Runtime.InteropServices.InAttribute()] ref int Reason);
 }

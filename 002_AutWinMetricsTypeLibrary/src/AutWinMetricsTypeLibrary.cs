@@ -325,6 +325,13 @@ namespace AutWinMetricsTypeLibrary
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(1610743843)]
 		public virtual extern void UnregisterCommEvent();
+
+
+		public virtual extern event IWmetEvent_NotifyCommStopEventHandler NotifyCommStop;
+
+		public virtual extern event IWmetEvent_NotifyCommErrorEventHandler NotifyCommError;
+
+		public virtual extern event IWmetEvent_NotifyCommEventEventHandler NotifyCommEvent;
 	}
 
 	public enum DISPID_COMMEVENTS_ENUM
@@ -335,15 +342,12 @@ namespace AutWinMetricsTypeLibrary
 	}
 
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void IWmetEvent_NotifyCommErrorEventHandler();
 
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void IWmetEvent_NotifyCommEventEventHandler([In] bool Connected);
 
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void IWmetEvent_NotifyCommStopEventHandler([In] ref int Reason);
 
 	/// <summary>

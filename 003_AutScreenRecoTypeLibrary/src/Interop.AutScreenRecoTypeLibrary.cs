@@ -41,6 +41,12 @@ namespace AutScreenRecoTypeLibrary
         [DispId(0x60020004)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern bool IsMatch([In()] [MarshalAs(UnmanagedType.IDispatch)] ref object AutPS, [In()] [MarshalAs(UnmanagedType.Interface)] ref AutScreenDescTypeLibrary.AutScreenDesc ScreenDescription);
+        
+        public virtual extern event ISRecEvent_NotifyRecoStopEventHandler NotifyRecoStop;
+        
+        public virtual extern event ISRecEvent_NotifyRecoErrorEventHandler NotifyRecoError;
+        
+        public virtual extern event ISRecEvent_NotifyRecoEventEventHandler NotifyRecoEvent;
     }
     
     /// <summary>
@@ -130,21 +136,18 @@ namespace AutScreenRecoTypeLibrary
     /// ISRecEvent_NotifyRecoErrorEventHandler
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void ISRecEvent_NotifyRecoErrorEventHandler();
     
     /// <summary>
     /// ISRecEvent_NotifyRecoEventEventHandler
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void ISRecEvent_NotifyRecoEventEventHandler([In()] [MarshalAs(UnmanagedType.Interface)] ref AutScreenDescTypeLibrary.AutScreenDesc ScreenDescription, [In()] [MarshalAs(UnmanagedType.Interface)] ref AutPSTypeLibrary.AutPS AutPSObj);
     
     /// <summary>
     /// ISRecEvent_NotifyRecoStopEventHandler
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void ISRecEvent_NotifyRecoStopEventHandler([In()] ref int Reason);
     
     /// <summary>

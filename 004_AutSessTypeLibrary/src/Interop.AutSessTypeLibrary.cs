@@ -627,6 +627,18 @@ namespace AutSessTypeLibrary
         /// </summary>
         [DispId(1610743827)]
         public virtual extern void UnregisterCommEvent();
+        
+        public virtual extern event ISessionEvent_NotifyCommStopEventHandler NotifyCommStop;
+
+        public virtual extern event ISessionEvent_NotifyCommErrorEventHandler NotifyCommError;
+
+        public virtual extern event ISessionEvent_NotifyCommEventEventHandler NotifyCommEvent;
+
+        public virtual extern event ISessionEvent_NotifySessionStopEventHandler NotifySessionStop;
+
+        public virtual extern event ISessionEvent_NotifySessionErrorEventHandler NotifySessionError;
+
+        public virtual extern event ISessionEvent_NotifySessionEventEventHandler NotifySessionEvent;
     }
     
     /// <summary>
@@ -744,6 +756,18 @@ namespace AutSessTypeLibrary
         /// </summary>
         [DispId(1610743827)]
         public virtual extern void UnregisterCommEvent();
+        
+        public virtual extern event ISessionEvent_NotifyCommStopEventHandler NotifyCommStop;
+
+        public virtual extern event ISessionEvent_NotifyCommErrorEventHandler NotifyCommError;
+
+        public virtual extern event ISessionEvent_NotifyCommEventEventHandler NotifyCommEvent;
+
+        public virtual extern event ISessionEvent_NotifySessionStopEventHandler NotifySessionStop;
+
+        public virtual extern event ISessionEvent_NotifySessionErrorEventHandler NotifySessionError;
+
+        public virtual extern event ISessionEvent_NotifySessionEventEventHandler NotifySessionEvent;
     }
     
     /// <summary>
@@ -886,41 +910,35 @@ namespace AutSessTypeLibrary
     /// ISessionEvent_NotifySessionEventEventHandler Delegate
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void ISessionEvent_NotifySessionEventEventHandler([Out()] out UpdateType Type);
     
     /// <summary>
     /// ISessionEvent_NotifySessionErrorEventHandler Delegate
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void ISessionEvent_NotifySessionErrorEventHandler();
     
     /// <summary>
     /// ISessionEvent_NotifySessionStopEventHandler Delegate
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void ISessionEvent_NotifySessionStopEventHandler([Out()] out int Reason);
     
     /// <summary>
     /// ISessionEvent_NotifyCommEventEventHandler Delegate
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void ISessionEvent_NotifyCommEventEventHandler([In()] bool Connected);
     
     /// <summary>
     /// ISessionEvent_NotifyCommErrorEventHandler Delegate
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void ISessionEvent_NotifyCommErrorEventHandler();
     
     /// <summary>
     /// ISessionEvent_NotifyCommStopEventHandler Delegate
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void ISessionEvent_NotifyCommStopEventHandler([In()] ref int Reason);
 }

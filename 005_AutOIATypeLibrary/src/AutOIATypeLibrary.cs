@@ -779,6 +779,18 @@ namespace AutOIATypeLibrary
         [System.Runtime.InteropServices.DispId(1610743841)]
         public virtual extern void UnregisterOIAEvent();
 
+        public virtual extern event IOIAEvent_NotifyOIAStopEventHandler NotifyOIAStop;
+
+        public virtual extern event IOIAEvent_NotifyOIAErrorEventHandler NotifyOIAError;
+
+        public virtual extern event IOIAEvent_NotifyOIAEventEventHandler NotifyOIAEvent;
+
+        public virtual extern event IOIAEvent_NotifyCommStopEventHandler NotifyCommStop;
+
+        public virtual extern event IOIAEvent_NotifyCommErrorEventHandler NotifyCommError;
+
+        public virtual extern event IOIAEvent_NotifyCommEventEventHandler NotifyCommEvent;
+
 
 
     }
@@ -804,41 +816,29 @@ namespace AutOIATypeLibrary
     /// <summary>Delegate IOIAEvent_NotifyOIAEventEventHandler
     /// Event raised when the inhibit state has changed.</summary>
     [System.Runtime.InteropServices.ComVisible(false)]
-    [System.Runtime.InteropServices.TypeLibType(
-        System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public delegate void IOIAEvent_NotifyOIAEventEventHandler();
     /// <summary>Delegate IOIAEvent_NotifyOIAErrorEventHandler
     /// Event raised when an error has occurred regarding OIA interface.</summary>
     [System.Runtime.InteropServices.ComVisible(false)]
-    [System.Runtime.InteropServices.TypeLibType(
-        System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public delegate void IOIAEvent_NotifyOIAErrorEventHandler();
     /// <summary>Delegate IOIAEvent_NotifyOIAStopEventHandler
     /// Event raised when the automated session to the host is being terminated.</summary>
     [System.Runtime.InteropServices.ComVisible(false)]
-    [System.Runtime.InteropServices.TypeLibType(
-        System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public delegate void IOIAEvent_NotifyOIAStopEventHandler(
         [System.Runtime.InteropServices.In] ref int Reason);
     /// <summary>Delegate IOIAEvent_NotifyCommEventEventHandler
     /// Event raised when the connection state has changed.</summary>
     [System.Runtime.InteropServices.ComVisible(false)]
-    [System.Runtime.InteropServices.TypeLibType(
-        System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public delegate void IOIAEvent_NotifyCommEventEventHandler(
         [System.Runtime.InteropServices.In] bool Connected);
     /// <summary>Delegate IOIAEvent_NotifyCommErrorEventHandler
     /// Event raised when an error has occurred regarding communication.</summary>
     [System.Runtime.InteropServices.ComVisible(false)]
-    [System.Runtime.InteropServices.TypeLibType(
-        System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public delegate void IOIAEvent_NotifyCommErrorEventHandler();
 
     /// <summary>Delegate IOIAEvent_NotifyCommStopEventHandler
     /// Event raised when the network session is being terminated.</summary>
     [System.Runtime.InteropServices.ComVisible(false)]
-    [System.Runtime.InteropServices.TypeLibType(
-        System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public delegate void IOIAEvent_NotifyCommStopEventHandler(
         [System.Runtime.InteropServices.In] ref int Reason);
 

@@ -79,10 +79,11 @@ namespace AutPSTypeLibrary {
         }
         
         /// <summary>
-        /// The handler's third parameter is out, so it cannot read the value the component passed
-        /// in A_3. It must assign one, and that value goes back to the component.
+        /// A_3 is out, as in IPSEvent. The handler must assign it, and that value goes back to the
+        /// component; with no handler the key is passed on.
         /// </summary>
-        public void NotifyKeyEvent(string A_1, string A_2, ref bool A_3) {
+        public void NotifyKeyEvent(string A_1, string A_2, out bool A_3) {
+            A_3 = true;
             if ((this.m_NotifyKeyEventDelegate != null)) {
                 this.m_NotifyKeyEventDelegate(A_1, A_2, out A_3);
             }

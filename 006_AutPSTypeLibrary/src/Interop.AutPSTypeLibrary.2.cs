@@ -205,39 +205,30 @@ namespace AutPSTypeLibrary
     /// Each delegate mirrors one IPSEvent method signature, so parameter types and ref/out
     /// modifiers must stay identical to the interface.
     /// </summary>
-    [TypeLibType(((short)(16)))]
     [ComVisible(false)]
     public delegate void IPSEvent_NotifyCommErrorEventHandler();
 
-    [TypeLibType(((short)(16)))]
     [ComVisible(false)]
     public delegate void IPSEvent_NotifyCommEventEventHandler([In()] bool @Connected);
 
-    [TypeLibType(((short)(16)))]
     [ComVisible(false)]
     public delegate void IPSEvent_NotifyCommStopEventHandler([In()] ref int @Reason);
 
-    [TypeLibType(((short)(16)))]
     [ComVisible(false)]
     public delegate void IPSEvent_NotifyKeyErrorEventHandler();
 
-    [TypeLibType(((short)(16)))]
     [ComVisible(false)]
     public delegate void IPSEvent_NotifyKeyEventEventHandler([In(), MarshalAs(UnmanagedType.BStr)] string @KeyType, [In(), MarshalAs(UnmanagedType.BStr)] string @KeyData, out bool @PassItOn);
 
-    [TypeLibType(((short)(16)))]
     [ComVisible(false)]
     public delegate void IPSEvent_NotifyKeyStopEventHandler([In()] ref int @Reason);
 
-    [TypeLibType(((short)(16)))]
     [ComVisible(false)]
     public delegate void IPSEvent_NotifyPSErrorEventHandler();
 
-    [TypeLibType(((short)(16)))]
     [ComVisible(false)]
     public delegate void IPSEvent_NotifyPSEventEventHandler();
 
-    [TypeLibType(((short)(16)))]
     [ComVisible(false)]
     public delegate void IPSEvent_NotifyPSStopEventHandler([In()] ref int @Reason);
 

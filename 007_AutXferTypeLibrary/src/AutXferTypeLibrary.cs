@@ -62,6 +62,13 @@ namespace AutXferTypeLibrary
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0x60030014)]
         public virtual extern void StopCommunication();
+
+
+        public virtual extern event IXferEvent_NotifyCommStopEventHandler NotifyCommStop;
+
+        public virtual extern event IXferEvent_NotifyCommErrorEventHandler NotifyCommError;
+
+        public virtual extern event IXferEvent_NotifyCommEventEventHandler NotifyCommEvent;
     }
     
     /// <summary>
@@ -131,6 +138,7 @@ namespace AutXferTypeLibrary
     /// Managed face of the host's events; subscribing here goes through the provider, which advises
     /// a sink on the host's connection point.
     /// </summary>
+    [ComEventInterface(typeof(IXferEvent), typeof(IXferEvent_EventProvider))]
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     [Guid("795BAA6F-0154-11D2-B007-0004AC61142E")]
     public interface IXferEvent_Event
@@ -460,12 +468,9 @@ namespace AutXferTypeLibrary
     /// Not visible to COM; these delegates exist only for managed subscribers.
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void IXferEvent_NotifyCommStopEventHandler([In] ref int Reason);
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void IXferEvent_NotifyCommErrorEventHandler();
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void IXferEvent_NotifyCommEventEventHandler([In] bool Connected);
 }
