@@ -1,5 +1,6 @@
 namespace AutSessTypeLibrary
 {
+    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System;
     
@@ -583,48 +584,56 @@ namespace AutSessTypeLibrary
         /// <summary>
         /// AutSess2 Method StartCommunication
         /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610743820)]
         public virtual extern void StartCommunication();
         
         /// <summary>
         /// AutSess2 Method StopCommunication
         /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610743821)]
         public virtual extern void StopCommunication();
         
         /// <summary>
         /// AutSess2 Method SetConnectionByName
         /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610743822)]
         public virtual extern void SetConnectionByName([In()] [MarshalAs(UnmanagedType.BStr)] string Name);
         
         /// <summary>
         /// AutSess2 Method SetConnectionByHandle
         /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610743823)]
         public virtual extern void SetConnectionByHandle([In()] int Handle);
         
         /// <summary>
         /// AutSess2 Method RegisterSessionEvent
         /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610743824)]
         public virtual extern void RegisterSessionEvent([In()] UpdateType Type);
         
         /// <summary>
         /// AutSess2 Method UnregisterSessionEvent
         /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610743825)]
         public virtual extern void UnregisterSessionEvent();
         
         /// <summary>
         /// AutSess2 Method RegisterCommEvent
         /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610743826)]
         public virtual extern void RegisterCommEvent();
         
         /// <summary>
         /// AutSess2 Method UnregisterCommEvent
         /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610743827)]
         public virtual extern void UnregisterCommEvent();
         
@@ -712,48 +721,56 @@ namespace AutSessTypeLibrary
         /// <summary>
         /// AutSess Method StartCommunication
         /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610743820)]
         public virtual extern void StartCommunication();
         
         /// <summary>
         /// AutSess Method StopCommunication
         /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610743821)]
         public virtual extern void StopCommunication();
         
         /// <summary>
         /// AutSess Method SetConnectionByName
         /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610743822)]
         public virtual extern void SetConnectionByName([In()] [MarshalAs(UnmanagedType.BStr)] string Name);
         
         /// <summary>
         /// AutSess Method SetConnectionByHandle
         /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610743823)]
         public virtual extern void SetConnectionByHandle([In()] int Handle);
         
         /// <summary>
         /// AutSess Method RegisterSessionEvent
         /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610743824)]
         public virtual extern void RegisterSessionEvent([In()] UpdateType Type);
         
         /// <summary>
         /// AutSess Method UnregisterSessionEvent
         /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610743825)]
         public virtual extern void UnregisterSessionEvent();
         
         /// <summary>
         /// AutSess Method RegisterCommEvent
         /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610743826)]
         public virtual extern void RegisterCommEvent();
         
         /// <summary>
         /// AutSess Method UnregisterCommEvent
         /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610743827)]
         public virtual extern void UnregisterCommEvent();
         
