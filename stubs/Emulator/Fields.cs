@@ -15,13 +15,13 @@ namespace EmulatorStandIn
         public const int None = 0, Protected = 0x20, Numeric = 0x10, HighIntensity = 0x08, PenDetectable = 0x04, Hidden = 0x0C;
     }
 
-    internal sealed class Field : IAutFieldInfo
+    public sealed class Field : IAutFieldInfo
     {
 
         readonly Session session;
         readonly int start;
 
-        public Field(Session session, int start, int length, int flags)
+        internal Field(Session session, int start, int length, int flags)
         {
             this.session = session;
             this.start = start;
@@ -54,7 +54,7 @@ namespace EmulatorStandIn
 
         public bool Display { get { return (Flags & FieldFlag.Hidden) != FieldFlag.Hidden; } }
 
-        public bool Contains(int offset)
+        internal bool Contains(int offset)
         {
             return offset >= start && offset < start + Length;
         }
