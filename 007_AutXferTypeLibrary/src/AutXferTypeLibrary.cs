@@ -63,7 +63,6 @@ namespace AutXferTypeLibrary
         [DispId(0x60030014)]
         public virtual extern void StopCommunication();
 
-
         public virtual extern event IXferEvent_NotifyCommStopEventHandler NotifyCommStop;
 
         public virtual extern event IXferEvent_NotifyCommErrorEventHandler NotifyCommError;
