@@ -98,13 +98,13 @@ namespace EmulatorStandIn
         }
 
         /// <summary>The session ended: each kind registered for hears Notify{kind}Stop with the reason.</summary>
-        protected virtual void Stop()
+        protected void Stop()
         {
             foreach (string kind in Kinds())
                 Events.Fire("Notify" + kind + "Stop", SessionEnded);
         }
 
-        protected virtual IEnumerable<string> Kinds()
+        IEnumerable<string> Kinds()
         {
             lock (registered) return new List<string>(registered);
         }
@@ -114,22 +114,17 @@ namespace EmulatorStandIn
             if (Session != null)
             {
                 Session.CommChanged -= OnComm;
-                Session.Ended -= OnEnded;
+                Session.Ended -= Stop;
             }
             Session = session;
             session.CommChanged += OnComm;
-            session.Ended += OnEnded;
+            session.Ended += Stop;
         }
 
         void OnComm(bool connected)
         {
             if (IsRegistered("Comm"))
                 Events.Fire("NotifyCommEvent", connected);
-        }
-
-        void OnEnded()
-        {
-            Stop();
         }
     }
 }

@@ -25,7 +25,7 @@ namespace EmulatorStandIn
         public bool WaitForAppAvailable(object timeout)
         {
             Session session = Attached();
-            return session.WaitUntil(() => session.Communicating && !session.Busy, timeout, Waiter);
+            return session.WaitUntil(() => session.InputReady, timeout, Waiter);
         }
 
         /// <summary>Waits for the OIA to change from what it is now; the index is not looked at.</summary>
