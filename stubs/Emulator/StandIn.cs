@@ -4,10 +4,14 @@ namespace EmulatorStandIn
 {
     using System;
     using System.Linq;
+    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
     public static class StandIn
     {
+        /// <summary>The coclass object handed out for each host object: one COM object per host.</summary>
+        static readonly ConditionalWeakTable<object, object> handedOut = new ConditionalWeakTable<object, object>();
+
         /// <summary>
         /// The stand-in for `new AutPS()` and the like: a new host object of the stand-in that
         /// implements the coclass's interfaces, handed out as the coclass, whose calls reach it
@@ -20,10 +24,10 @@ namespace EmulatorStandIn
             return HandOut<TClass>(Activator.CreateInstance(host, true));
         }
 
-        /// <summary>A host object handed out as the project's coclass TClass.</summary>
+        /// <summary>A host object handed out as the project's coclass TClass, the same object each time.</summary>
         public static TClass HandOut<TClass>(object host) where TClass : class
         {
-            return (TClass)HandOut(host, typeof(TClass));
+            return (TClass)handedOut.GetValue(host, h => HandOut(h, typeof(TClass)));
         }
 
         /// <summary>A host object handed out as a COM object of the given class.</summary>
