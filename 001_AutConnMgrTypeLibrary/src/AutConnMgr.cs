@@ -340,7 +340,6 @@ namespace AutConnMgrTypeLibrary
         [System.Runtime.InteropServices.DispIdAttribute(1610743812)]
         public virtual extern void UnregisterStartEvent();
 
-
         public virtual extern event IStartEvent_NotifyStartStopEventHandler NotifyStartStop;
 
         public virtual extern event IStartEvent_NotifyStartErrorEventHandler NotifyStartError;

@@ -228,24 +228,23 @@ namespace AutPSTypeLibrary {
     [System.Runtime.InteropServices.DispIdAttribute(1610743850)]
     public virtual extern void StopCommunication();
     
-
-        public virtual extern event IPSEvent_NotifyCommStopEventHandler NotifyCommStop;
+    public virtual extern event IPSEvent_NotifyCommStopEventHandler NotifyCommStop;
     
-        public virtual extern event IPSEvent_NotifyCommErrorEventHandler NotifyCommError;
+    public virtual extern event IPSEvent_NotifyCommErrorEventHandler NotifyCommError;
     
-        public virtual extern event IPSEvent_NotifyCommEventEventHandler NotifyCommEvent;
+    public virtual extern event IPSEvent_NotifyCommEventEventHandler NotifyCommEvent;
     
-        public virtual extern event IPSEvent_NotifyKeyStopEventHandler NotifyKeyStop;
+    public virtual extern event IPSEvent_NotifyKeyStopEventHandler NotifyKeyStop;
     
-        public virtual extern event IPSEvent_NotifyKeyErrorEventHandler NotifyKeyError;
+    public virtual extern event IPSEvent_NotifyKeyErrorEventHandler NotifyKeyError;
     
-        public virtual extern event IPSEvent_NotifyKeyEventEventHandler NotifyKeyEvent;
+    public virtual extern event IPSEvent_NotifyKeyEventEventHandler NotifyKeyEvent;
     
-        public virtual extern event IPSEvent_NotifyPSStopEventHandler NotifyPSStop;
+    public virtual extern event IPSEvent_NotifyPSStopEventHandler NotifyPSStop;
     
-        public virtual extern event IPSEvent_NotifyPSErrorEventHandler NotifyPSError;
+    public virtual extern event IPSEvent_NotifyPSErrorEventHandler NotifyPSError;
     
-        public virtual extern event IPSEvent_NotifyPSEventEventHandler NotifyPSEvent;
+    public virtual extern event IPSEvent_NotifyPSEventEventHandler NotifyPSEvent;
   }
   
   /// <summary>
