@@ -104,6 +104,7 @@ public class ProviderRulesTests : IDisposable
     {
         var part = Track(new Part(events, source, name));
         var twice = new Handler();
+        part.Remove(twice);
         part.Add(twice);
         part.Add(twice);
 
@@ -115,6 +116,7 @@ public class ProviderRulesTests : IDisposable
         Assert.Equal(1, twice.Calls);
         part.Remove(twice);
         Assert.Equal(0, part.Point.Count);
+        part.Remove(twice);
 
         part.Add(twice);
         Assert.Equal(2, part.Host.Lookups);

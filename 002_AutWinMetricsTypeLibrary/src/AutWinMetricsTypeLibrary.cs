@@ -115,6 +115,7 @@ namespace AutWinMetricsTypeLibrary
 			System.Threading.Monitor.Enter(this);
 			try
 			{
+				if (this.m_aEventSinkHelpers == null) return;
 				int a = this.m_aEventSinkHelpers.Count;
 				int b = 0;
 				if (0 < a)
@@ -178,6 +179,7 @@ namespace AutWinMetricsTypeLibrary
 			System.Threading.Monitor.Enter(this);
 			try
 			{
+				if (this.m_aEventSinkHelpers == null) return;
 				int a = this.m_aEventSinkHelpers.Count;
 				int b = 0;
 				if (0 < a)
@@ -235,6 +237,7 @@ namespace AutWinMetricsTypeLibrary
 			System.Threading.Monitor.Enter(this);
 			try
 			{
+				if (this.m_aEventSinkHelpers == null) return;
 				int a = this.m_aEventSinkHelpers.Count;
 				int b = 0;
 				if (0 < a)

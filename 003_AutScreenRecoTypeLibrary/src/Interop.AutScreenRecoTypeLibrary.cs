@@ -281,6 +281,7 @@ namespace AutScreenRecoTypeLibrary
             System.Threading.Monitor.Enter(this);
             try
             {
+                if ((m_aEventSinkHelpers == null)) return;
                 int count;
                 // Count is taken before the removal. A value of 1 means the list becomes empty
                 // once this sink is removed.
@@ -354,6 +355,7 @@ namespace AutScreenRecoTypeLibrary
             System.Threading.Monitor.Enter(this);
             try
             {
+                if ((m_aEventSinkHelpers == null)) return;
                 int count;
                 count = m_aEventSinkHelpers.Count;
                 int i;
@@ -421,6 +423,7 @@ namespace AutScreenRecoTypeLibrary
             System.Threading.Monitor.Enter(this);
             try
             {
+                if ((m_aEventSinkHelpers == null)) return;
                 int count;
                 count = m_aEventSinkHelpers.Count;
                 int i;

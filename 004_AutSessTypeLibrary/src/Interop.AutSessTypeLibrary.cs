@@ -207,7 +207,8 @@ namespace AutSessTypeLibrary
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    // With no handlers registered the loop body is skipped and nothing changes.
+                    // With no handlers registered the list is null and nothing changes.
+                    if ((this.m_aEventSinkHelpers == null)) return;
                     int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
                     if ((0 < count))
@@ -282,6 +283,7 @@ namespace AutSessTypeLibrary
                 System.Threading.Monitor.Enter(this);
                 try
                 {
+                    if ((this.m_aEventSinkHelpers == null)) return;
                     int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
                     if ((0 < count))
@@ -342,6 +344,7 @@ namespace AutSessTypeLibrary
                 System.Threading.Monitor.Enter(this);
                 try
                 {
+                    if ((this.m_aEventSinkHelpers == null)) return;
                     int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
                     if ((0 < count))
@@ -402,6 +405,7 @@ namespace AutSessTypeLibrary
                 System.Threading.Monitor.Enter(this);
                 try
                 {
+                    if ((this.m_aEventSinkHelpers == null)) return;
                     int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
                     if ((0 < count))
@@ -462,6 +466,7 @@ namespace AutSessTypeLibrary
                 System.Threading.Monitor.Enter(this);
                 try
                 {
+                    if ((this.m_aEventSinkHelpers == null)) return;
                     int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
                     if ((0 < count))
@@ -522,6 +527,7 @@ namespace AutSessTypeLibrary
                 System.Threading.Monitor.Enter(this);
                 try
                 {
+                    if ((this.m_aEventSinkHelpers == null)) return;
                     int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
                     if ((0 < count))

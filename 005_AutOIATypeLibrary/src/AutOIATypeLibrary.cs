@@ -174,6 +174,7 @@ namespace AutOIATypeLibrary
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (null == m_aEventSinkHelpers) return;
                 // Count is read once before the loop. The loop breaks right after RemoveAt, so it
                 // never visits indices that the removal shifted against this stale count.
                 int nHelpers = m_aEventSinkHelpers.Count;
@@ -256,6 +257,7 @@ namespace AutOIATypeLibrary
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (null == m_aEventSinkHelpers) return;
                 int nHelpers = m_aEventSinkHelpers.Count;
 
                 for (int i = 0; i < nHelpers; i++)
@@ -319,6 +321,7 @@ namespace AutOIATypeLibrary
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (null == m_aEventSinkHelpers) return;
                 int nHelpers = m_aEventSinkHelpers.Count;
 
                 for (int i = 0; i < nHelpers; i++)
@@ -382,6 +385,7 @@ namespace AutOIATypeLibrary
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (null == m_aEventSinkHelpers) return;
                 int nHelpers = m_aEventSinkHelpers.Count;
 
                 for (int i = 0; i < nHelpers; i++)
@@ -445,6 +449,7 @@ namespace AutOIATypeLibrary
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (null == m_aEventSinkHelpers) return;
                 int nHelpers = m_aEventSinkHelpers.Count;
 
                 for (int i = 0; i < nHelpers; i++)
@@ -507,6 +512,7 @@ namespace AutOIATypeLibrary
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (null == m_aEventSinkHelpers) return;
                 int nHelpers = m_aEventSinkHelpers.Count;
 
                 for (int i = 0; i < nHelpers; i++)

@@ -274,6 +274,7 @@ namespace AutXferTypeLibrary
 				System.Threading.Monitor.Enter(this);
 				try
 				{
+					if (m_aEventSinkHelpers == null) return;
 
 		            // The list is shared by all three events, so the count covers sinks of every
 		            // kind, not just this one.
@@ -347,6 +348,7 @@ namespace AutXferTypeLibrary
 				System.Threading.Monitor.Enter(this);
 				try
 				{
+					if (m_aEventSinkHelpers == null) return;
 		            int tmp_count;
     		        int tmp_index;
             
@@ -411,6 +413,7 @@ namespace AutXferTypeLibrary
 				System.Threading.Monitor.Enter(this);
 				try
 				{
+					if (m_aEventSinkHelpers == null) return;
 		            int tmp_count;
     		        int tmp_index;
 
