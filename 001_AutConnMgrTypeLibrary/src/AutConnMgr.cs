@@ -140,7 +140,10 @@ namespace AutConnMgrTypeLibrary
             System.Threading.Monitor.Enter(this);
             try
             {
-                if ((this.m_aEventSinkHelpers == null)) return;
+                if ((this.m_aEventSinkHelpers == null))
+                {
+                    return;
+                }
                 // Count is read before RemoveAt, so a value of 1 below means the list has just
                 // become empty.
                 int count = this.m_aEventSinkHelpers.Count;
@@ -204,7 +207,10 @@ namespace AutConnMgrTypeLibrary
             System.Threading.Monitor.Enter(this);
             try
             {
-                if ((this.m_aEventSinkHelpers == null)) return;
+                if ((this.m_aEventSinkHelpers == null))
+                {
+                    return;
+                }
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int i = 0; (i < count); i = (i + 1))
                 {
@@ -259,7 +265,10 @@ namespace AutConnMgrTypeLibrary
             System.Threading.Monitor.Enter(this);
             try
             {
-                if ((this.m_aEventSinkHelpers == null)) return;
+                if ((this.m_aEventSinkHelpers == null))
+                {
+                    return;
+                }
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int i = 0; (i < count); i = (i + 1))
                 {

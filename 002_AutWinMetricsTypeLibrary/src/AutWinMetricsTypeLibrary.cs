@@ -115,7 +115,10 @@ namespace AutWinMetricsTypeLibrary
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				if (this.m_aEventSinkHelpers == null) return;
+				if (this.m_aEventSinkHelpers == null)
+				{
+					return;
+				}
 				int a = this.m_aEventSinkHelpers.Count;
 				int b = 0;
 				if (0 < a)
@@ -179,7 +182,10 @@ namespace AutWinMetricsTypeLibrary
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				if (this.m_aEventSinkHelpers == null) return;
+				if (this.m_aEventSinkHelpers == null)
+				{
+					return;
+				}
 				int a = this.m_aEventSinkHelpers.Count;
 				int b = 0;
 				if (0 < a)
@@ -237,7 +243,10 @@ namespace AutWinMetricsTypeLibrary
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				if (this.m_aEventSinkHelpers == null) return;
+				if (this.m_aEventSinkHelpers == null)
+				{
+					return;
+				}
 				int a = this.m_aEventSinkHelpers.Count;
 				int b = 0;
 				if (0 < a)

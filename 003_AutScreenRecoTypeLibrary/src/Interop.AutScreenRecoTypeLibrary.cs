@@ -281,7 +281,10 @@ namespace AutScreenRecoTypeLibrary
             System.Threading.Monitor.Enter(this);
             try
             {
-                if ((m_aEventSinkHelpers == null)) return;
+                if ((m_aEventSinkHelpers == null))
+                {
+                    return;
+                }
                 int count;
                 // Count is taken before the removal. A value of 1 means the list becomes empty
                 // once this sink is removed.
@@ -355,7 +358,10 @@ namespace AutScreenRecoTypeLibrary
             System.Threading.Monitor.Enter(this);
             try
             {
-                if ((m_aEventSinkHelpers == null)) return;
+                if ((m_aEventSinkHelpers == null))
+                {
+                    return;
+                }
                 int count;
                 count = m_aEventSinkHelpers.Count;
                 int i;
@@ -423,7 +429,10 @@ namespace AutScreenRecoTypeLibrary
             System.Threading.Monitor.Enter(this);
             try
             {
-                if ((m_aEventSinkHelpers == null)) return;
+                if ((m_aEventSinkHelpers == null))
+                {
+                    return;
+                }
                 int count;
                 count = m_aEventSinkHelpers.Count;
                 int i;

@@ -208,7 +208,10 @@ namespace AutSessTypeLibrary
                 try
                 {
                     // With no handlers registered the list is null and nothing changes.
-                    if ((this.m_aEventSinkHelpers == null)) return;
+                    if ((this.m_aEventSinkHelpers == null))
+                    {
+                        return;
+                    }
                     int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
                     if ((0 < count))
@@ -283,7 +286,10 @@ namespace AutSessTypeLibrary
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    if ((this.m_aEventSinkHelpers == null)) return;
+                    if ((this.m_aEventSinkHelpers == null))
+                    {
+                        return;
+                    }
                     int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
                     if ((0 < count))
@@ -344,7 +350,10 @@ namespace AutSessTypeLibrary
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    if ((this.m_aEventSinkHelpers == null)) return;
+                    if ((this.m_aEventSinkHelpers == null))
+                    {
+                        return;
+                    }
                     int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
                     if ((0 < count))
@@ -405,7 +414,10 @@ namespace AutSessTypeLibrary
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    if ((this.m_aEventSinkHelpers == null)) return;
+                    if ((this.m_aEventSinkHelpers == null))
+                    {
+                        return;
+                    }
                     int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
                     if ((0 < count))
@@ -466,7 +478,10 @@ namespace AutSessTypeLibrary
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    if ((this.m_aEventSinkHelpers == null)) return;
+                    if ((this.m_aEventSinkHelpers == null))
+                    {
+                        return;
+                    }
                     int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
                     if ((0 < count))
@@ -527,7 +542,10 @@ namespace AutSessTypeLibrary
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    if ((this.m_aEventSinkHelpers == null)) return;
+                    if ((this.m_aEventSinkHelpers == null))
+                    {
+                        return;
+                    }
                     int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
                     if ((0 < count))

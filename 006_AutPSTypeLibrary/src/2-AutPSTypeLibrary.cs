@@ -195,7 +195,9 @@ namespace AutPSTypeLibrary {
         public void remove_NotifyCommStop(IPSEvent_NotifyCommStopEventHandler A_1) {
             System.Threading.Monitor.Enter(this);
             try { 
-                if ((this.m_aEventSinkHelpers == null)) return;
+                if ((this.m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 // This is the count before removal, so a count of 1 means the list becomes empty.
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int count_i = 0; (count_i < count); count_i = (count_i + 1)) {
@@ -254,7 +256,9 @@ namespace AutPSTypeLibrary {
         public void remove_NotifyCommError(IPSEvent_NotifyCommErrorEventHandler A_1) {
             System.Threading.Monitor.Enter(this);
             try { 
-                if ((this.m_aEventSinkHelpers == null)) return;
+                if ((this.m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int count_i = 0; (count_i < count); count_i = (count_i + 1)) {
                     IPSEvent_SinkHelper helper = ((IPSEvent_SinkHelper)(this.m_aEventSinkHelpers[count_i]));
@@ -306,7 +310,9 @@ namespace AutPSTypeLibrary {
         public void remove_NotifyCommEvent(IPSEvent_NotifyCommEventEventHandler A_1) {
             System.Threading.Monitor.Enter(this);
             try { 
-                if ((this.m_aEventSinkHelpers == null)) return;
+                if ((this.m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int count_i = 0; (count_i < count); count_i = (count_i + 1)) {
                     IPSEvent_SinkHelper helper = ((IPSEvent_SinkHelper)(this.m_aEventSinkHelpers[count_i]));
@@ -358,7 +364,9 @@ namespace AutPSTypeLibrary {
         public void remove_NotifyKeyStop(IPSEvent_NotifyKeyStopEventHandler A_1) {
             System.Threading.Monitor.Enter(this);
             try { 
-                if ((this.m_aEventSinkHelpers == null)) return;
+                if ((this.m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int count_i = 0; (count_i < count); count_i = (count_i + 1)) {
                     IPSEvent_SinkHelper helper = ((IPSEvent_SinkHelper)(this.m_aEventSinkHelpers[count_i]));
@@ -410,7 +418,9 @@ namespace AutPSTypeLibrary {
         public void remove_NotifyKeyError(IPSEvent_NotifyKeyErrorEventHandler A_1) {
             System.Threading.Monitor.Enter(this);
             try { 
-                if ((this.m_aEventSinkHelpers == null)) return;
+                if ((this.m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int count_i = 0; (count_i < count); count_i = (count_i + 1)) {
                     IPSEvent_SinkHelper helper = ((IPSEvent_SinkHelper)(this.m_aEventSinkHelpers[count_i]));
@@ -462,7 +472,9 @@ namespace AutPSTypeLibrary {
         public void remove_NotifyKeyEvent(IPSEvent_NotifyKeyEventEventHandler A_1) {
             System.Threading.Monitor.Enter(this);
             try { 
-                if ((this.m_aEventSinkHelpers == null)) return;
+                if ((this.m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int count_i = 0; (count_i < count); count_i = (count_i + 1)) {
                     IPSEvent_SinkHelper helper = ((IPSEvent_SinkHelper)(this.m_aEventSinkHelpers[count_i]));
@@ -514,7 +526,9 @@ namespace AutPSTypeLibrary {
         public void remove_NotifyPSStop(IPSEvent_NotifyPSStopEventHandler A_1) {
             System.Threading.Monitor.Enter(this);
             try { 
-                if ((this.m_aEventSinkHelpers == null)) return;
+                if ((this.m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int count_i = 0; (count_i < count); count_i = (count_i + 1)) {
                     IPSEvent_SinkHelper helper = ((IPSEvent_SinkHelper)(this.m_aEventSinkHelpers[count_i]));
@@ -566,7 +580,9 @@ namespace AutPSTypeLibrary {
         public void remove_NotifyPSError(IPSEvent_NotifyPSErrorEventHandler A_1) {
             System.Threading.Monitor.Enter(this);
             try { 
-                if ((this.m_aEventSinkHelpers == null)) return;
+                if ((this.m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int count_i = 0; (count_i < count); count_i = (count_i + 1)) {
                     IPSEvent_SinkHelper helper = ((IPSEvent_SinkHelper)(this.m_aEventSinkHelpers[count_i]));
@@ -618,7 +634,9 @@ namespace AutPSTypeLibrary {
         public void remove_NotifyPSEvent(IPSEvent_NotifyPSEventEventHandler A_1) {
             System.Threading.Monitor.Enter(this);
             try { 
-                if ((this.m_aEventSinkHelpers == null)) return;
+                if ((this.m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int count_i = 0; (count_i < count); count_i = (count_i + 1)) {
                     IPSEvent_SinkHelper helper = ((IPSEvent_SinkHelper)(this.m_aEventSinkHelpers[count_i]));

@@ -274,7 +274,10 @@ namespace AutXferTypeLibrary
 				System.Threading.Monitor.Enter(this);
 				try
 				{
-					if (m_aEventSinkHelpers == null) return;
+					if (m_aEventSinkHelpers == null)
+					{
+						return;
+					}
 
 		            // The list is shared by all three events, so the count covers sinks of every
 		            // kind, not just this one.
@@ -348,7 +351,10 @@ namespace AutXferTypeLibrary
 				System.Threading.Monitor.Enter(this);
 				try
 				{
-					if (m_aEventSinkHelpers == null) return;
+					if (m_aEventSinkHelpers == null)
+					{
+						return;
+					}
 		            int tmp_count;
     		        int tmp_index;
             
@@ -413,7 +419,10 @@ namespace AutXferTypeLibrary
 				System.Threading.Monitor.Enter(this);
 				try
 				{
-					if (m_aEventSinkHelpers == null) return;
+					if (m_aEventSinkHelpers == null)
+					{
+						return;
+					}
 		            int tmp_count;
     		        int tmp_index;
 
